@@ -1,0 +1,11 @@
+using System.Threading.Tasks;
+
+namespace MailServiceModelStandard {
+    public interface IMailSerwis
+    {
+        /// <summary>
+        /// Returns a string result for the send.
+        /// </summary>
+        Task<string> SendMail(MailSerwisUzytkownik user, MailSerwisOpcje settings);
+    }
+}
