@@ -27,7 +27,7 @@ namespace MailServiceModelStandard
         public bool SSL { get; set; }
         public bool SMTP { get; set; }
         /// <summary>
-        /// IsCorrectMailSettings rejects only zero, so negative ports pass.
+        /// IsCorrectMailSettings rejects zero and negative ports.
         /// </summary>
         public int Port { get; set; }
         public MailSerwisUzytkownik UserDetails { get; set; }

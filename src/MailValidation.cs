@@ -29,9 +29,7 @@ namespace MailServiceModelStandard
             {
                 foreach (var item in mailAddresses)
                 {
-                    // A null item or a null Adres throws NullReferenceException here instead of
-                    // returning false.
-                    if (item.Adres.Contains("@") == false)
+                    if (item == null || item.Adres == null || item.Adres.Contains("@") == false)
                         return false;
                 }
                 return true;

@@ -28,6 +28,8 @@ namespace MailServiceModelStandard.Tests
         {
             Assert.True(MailValidation.IsEmailAddressCorrect(new[] { Email("a@b.pl"), Email("c@d.pl") }));
             Assert.False(MailValidation.IsEmailAddressCorrect(new[] { Email("a@b.pl"), Email("cd.pl") }));
+            Assert.False(MailValidation.IsEmailAddressCorrect(new[] { Email("a@b.pl"), new MailSerwisOpcje.DaneEmail() }));
+            Assert.False(MailValidation.IsEmailAddressCorrect(new[] { Email("a@b.pl"), null }));
             Assert.False(MailValidation.IsEmailAddressCorrect(new MailSerwisOpcje.DaneEmail[0]));
             Assert.False(MailValidation.IsEmailAddressCorrect(null));
         }
