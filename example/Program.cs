@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using MailServiceModelStandard;
 using MailServiceModelStandard.Models;
 
 namespace MailServiceModelStandard.Example

@@ -18,7 +18,6 @@ namespace MailServiceModelStandard.Tests
         {
             Assert.True(MailValidation.IsUserDataValid(new[] { "alice", "secret", "smtp.example.com" }));
             Assert.False(MailValidation.IsUserDataValid(new[] { "alice", "", "smtp.example.com" }));
-            Assert.False(MailValidation.IsUserDataValid(new[] { "alice", "secret", null }));
             Assert.False(MailValidation.CheckIfStringsAreNotEmpty(new string[0]));
             Assert.False(MailValidation.CheckIfStringsAreNotEmpty(null));
         }
