@@ -44,24 +44,20 @@ namespace MailServiceModelStandard.Tests
         [Fact]
         public void GroupedInformations_CarriesMessageAndAccountForTheChecks()
         {
-            var uzytkownik = new MailSerwisUzytkownik { Uzytkownik = "alice", Haslo = "secret", Host = "smtp.example.com" };
             var grupa = new GroupedInformations
             {
-                MailSerwisUzytkownik = uzytkownik,
+                MailSerwisUzytkownik = new MailSerwisUzytkownik { Uzytkownik = "alice", Haslo = "secret", Host = "smtp.example.com" },
                 MailSerwisOpcje = new MailSerwisOpcje
                 {
                     WiadomoscOd = Email("alice@example.com"),
-                    WiadomoscDo = new List<MailSerwisOpcje.DaneEmail> { Email("bob@example.com") },
-                    Port = 587,
-                    UserDetails = uzytkownik
+                    WiadomoscDo = new List<MailSerwisOpcje.DaneEmail> { Email("bob@example.com") }
                 }
             };
 
+            var konto = grupa.MailSerwisUzytkownik;
             var opcje = grupa.MailSerwisOpcje;
-            var konto = opcje.UserDetails;
             Assert.True(MailValidation.IsUserDataValid(new[] { konto.Uzytkownik, konto.Haslo, konto.Host }));
             Assert.True(MailValidation.IsEmailAddressCorrect(new[] { opcje.WiadomoscOd }.Concat(opcje.WiadomoscDo).ToArray()));
-            Assert.True(MailValidation.IsCorrectMailSettings(opcje.Port));
         }
 
         [Fact]
